@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+
+public class playerctrl : MonoBehaviour, IPointerClickHandler{
+
+
+	public Animation anime;
+	public AudioSource myaudio;
+
+	void Start () {
+		anime = GetComponent<Animation>();
+		myaudio = GameObject.Find ("audioplayer").GetComponent<AudioSource> ();
+	}
+
+
+	public void OnPointerClick (PointerEventData eventdata)
+	{
+
+		if (anime.isPlaying) {
+			anime.Stop ();
+			myaudio.Pause ();
+		} else {
+			anime.Play ();
+			myaudio.Play ();
+		}
+
+
+	}
+
+
+
+}

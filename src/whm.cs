@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public class whm : MonoBehaviour,IPointerClickHandler{
+	public whm(){}
+		public void OnPointerClick(PointerEventData eventdata){
+			mystatic.menu=4;
+		    mystatic.gameing = false;
+		    mystatic.pausetimerpara = Time.time;
+		}
+} 
