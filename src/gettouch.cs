@@ -83,6 +83,7 @@ public class gettouch : MonoBehaviour ,IEventSystemHandler,IPointerDownHandler,I
 					PlayerPrefs.SetInt("playerLevelNum",mystatic.levelnum+1);
 					mystatic.playerLevelNum=mystatic.levelnum+1;
 				}
+				mystatic.gameing=false;
 				mystatic.menu=5;
 			}
 			else{

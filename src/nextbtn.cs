@@ -144,6 +144,8 @@ public class nextbtn : MonoBehaviour, IPointerClickHandler {
 			}
 		}
 	
+		mystatic.gameing = true;
+		mystatic.totalpausetime = 0f;
 		mystatic.menu = 3;
 
 

@@ -72,12 +72,14 @@ public class restartbtn : MonoBehaviour,IPointerClickHandler {
 
 
 
-		if (mystatic.playerLevelNum > mystatic.levelnum) {
-			cpdesc2.text = mystatic.mystrarr2 [mystatic.levelnum - 1];
-			cpdesc3.text = mystatic.mystrarr2 [mystatic.levelnum - 1];
-		} else {
-			cpdesc2.text = "通关以解锁这段描述";
-			cpdesc3.text = "通关以解锁这段描述";
+		if (mystatic.currentMode == 2) {
+			if (mystatic.playerLevelNum > mystatic.levelnum) {
+				cpdesc2.text = mystatic.mystrarr2 [mystatic.levelnum - 1];
+				cpdesc3.text = mystatic.mystrarr2 [mystatic.levelnum - 1];
+			} else {
+				cpdesc2.text = "通关以解锁这段描述";
+				cpdesc3.text = "通关以解锁这段描述";
+			}
 		}
 
 
