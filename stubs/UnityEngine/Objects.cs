@@ -74,7 +74,7 @@ namespace UnityEngine {
 		readonly List<Transform> children = new List<Transform>();
 		public Transform parent { get; private set; }
 		public Vector3 localPosition { get; set; }
-		public Quaternion rotation { get; set; } = Quaternion.Euler(new Vector3(0, 0, 0));
+		public Quaternion rotation { get; set; } = new Quaternion(0, 0, 0, 1);
 
 		public void Rotate(float x, float y, float z) {
 			rotation = rotation * Quaternion.Euler(new Vector3(x, y, z));
