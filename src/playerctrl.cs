@@ -20,7 +20,7 @@ public class playerctrl : MonoBehaviour, IPointerClickHandler{
 
 		if (anime.isPlaying) {
 			anime.Stop ();
-			myaudio.Pause ();
+			myaudio.Stop ();
 		} else {
 			anime.Play ();
 			myaudio.Play ();

@@ -21,7 +21,7 @@ public class timerandstep : MonoBehaviour {
 
 					currenttime = Time.time ;
 					if( mystatic.mylevelarr[ (mystatic.levelnum - 1)*mystatic.paramylevelarr + 2 ]
-						-Mathf.Floor(currenttime-mystatic.lasttime-mystatic.totalpausetime) == 0   && currenttime != mystatic.lasttime)
+						-Mathf.Floor(currenttime-mystatic.lasttime-mystatic.totalpausetime) <= 0   && currenttime != mystatic.lasttime)
 						{
 							mystatic.gameing = false;
 							mystatic.menu = 6;

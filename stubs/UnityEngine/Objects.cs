@@ -117,6 +117,6 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
-		public void Pause() { isPlaying = false; }
+		public void Stop() { isPlaying = false; }
 	}
 }
