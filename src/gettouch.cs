@@ -76,7 +76,7 @@ public class gettouch : MonoBehaviour ,IEventSystemHandler,IPointerDownHandler,I
 		/*释放滑动指针和进度条*/
 		guidetxt.text="拖拽下方红色三角";
 		mystatic.touching= false;
-		double dist=Math.Sqrt ((mystatic.xpara - mystatic.initx) * (mystatic.xpara - mystatic.initx) + (mystatic.ypara - mystatic.inity) * (mystatic.ypara - mystatic.inity));
+		double dist=Math.Sqrt ((mystatic.trix - mystatic.initx) * (mystatic.trix - mystatic.initx) + (mystatic.triy - mystatic.inity) * (mystatic.triy - mystatic.inity));
 		if(mystatic.gameing){
 			if(dist<15){
 				if(mystatic.currentMode==2 && mystatic.levelnum==mystatic.playerLevelNum){
@@ -104,8 +104,8 @@ public class gettouch : MonoBehaviour ,IEventSystemHandler,IPointerDownHandler,I
 		}
 		Debug.Log("mystatic.initx="+mystatic.initx);
 		Debug.Log("mystatic.inity="+mystatic.inity);
-		Debug.Log("mystatic.xpara="+mystatic.xpara);
-		Debug.Log("mystatic.ypara="+mystatic.ypara);
+		Debug.Log("mystatic.trix="+mystatic.trix);
+		Debug.Log("mystatic.triy="+mystatic.triy);
 		Debug.Log("para="+dist);
 	}
 }

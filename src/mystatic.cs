@@ -13,8 +13,8 @@ public class mystatic{
 	 /// These four start at zero and keep whatever value a script last assigned until something
 	 /// overwrites them; no code here ever resets them.
 	 /// </summary>
-	 public static float xpara=0;
-	 public static float ypara=0;
+	 public static float trix=0;
+	 public static float triy=0;
 	 public static float initx=0;
 	 public static float inity=0;
 	 /// <summary>

@@ -31,7 +31,7 @@ public class piccon : MonoBehaviour {
 
 
 
-		transform.localPosition =  new Vector2 ( -mystatic.xpara , -mystatic.ypara );
+		transform.localPosition =  new Vector2 ( -mystatic.trix , -mystatic.triy );
 
 		if (nowurl != mystatic.myurl) {
 			GetComponent<Image> ().sprite =Resources.Load<Sprite>(mystatic.myurl);

@@ -25,27 +25,27 @@ public class tori : MonoBehaviour {
 		
 		if(won)
 		{
-			mystatic.ypara += speedv*Time.deltaTime;
+			mystatic.triy += speedv*Time.deltaTime;
 		}
 		if(son)
 		{
-			mystatic.ypara -= speedv*Time.deltaTime;
+			mystatic.triy -= speedv*Time.deltaTime;
 		}
 		if(aon)
 		{
-			mystatic.xpara -= speedv*Time.deltaTime;
+			mystatic.trix -= speedv*Time.deltaTime;
 		}
 		if(don)
 		{
-			mystatic.xpara += speedv*Time.deltaTime;
+			mystatic.trix += speedv*Time.deltaTime;
 		}
 		transform.localPosition = mystatic.myvec;
 		if(Input.GetKeyUp(KeyCode.Space))
 		{
 			Debug.Log(transform.localPosition);
 		}
-		mystatic.xpara = transform.localPosition.x;
-		mystatic.ypara = transform.localPosition.y+248;
+		mystatic.trix = transform.localPosition.x;
+		mystatic.triy = transform.localPosition.y+248;
 
 
 	}
