@@ -60,21 +60,21 @@ public class letpic : MonoBehaviour, IPointerClickHandler {
 			rightimage.sprite=Resources.Load<Sprite>("10");
 		}
 		else if(mystatic.currentMode==2){
-			mystatic.initx=mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+3];
-			mystatic.inity=mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+4];
+			mystatic.initx=mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+3];
+			mystatic.inity=mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+4];
 			if(mystatic.levelmode==1){
 				mystatic.lasttime=Time.time;
 			}
-			if(mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+5]>0){
-				leftimage.sprite=Resources.Load<Sprite>("m"+mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+5]);
+			if(mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+5]>0){
+				leftimage.sprite=Resources.Load<Sprite>("m"+mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+5]);
 			}
 			else{
 				leftimage.sprite=Resources.Load<Sprite>("10");
 			}
 			Debug.Log("mystatic.levelnum="+mystatic.levelnum);
-			Debug.Log("mystatic.mylevelarr.length="+mystatic.mylevelarr.Length/mystatic.paramylevelarr);
-			if(mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+6]>0){
-				rightimage.sprite=Resources.Load<Sprite>("m"+mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.paramylevelarr+6]);
+			Debug.Log("mystatic.mylevelarr.length="+mystatic.mylevelarr.Length/mystatic.levelrowlength);
+			if(mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+6]>0){
+				rightimage.sprite=Resources.Load<Sprite>("m"+mystatic.mylevelarr[(mystatic.levelnum-1)*mystatic.levelrowlength+6]);
 			}
 			else{
 				rightimage.sprite=Resources.Load<Sprite>("10");

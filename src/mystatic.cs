@@ -123,7 +123,7 @@ public class mystatic{
 	public static int playerLevelNum=1;
 	/// <summary>
 	/// Each level takes seven consecutive floats. The first is the level number (1 to 98), and the
-	/// second is 1 in every row. Level n starts at index (n-1)*paramylevelarr, so level 3 begins at
+	/// second is 1 in every row. Level n starts at index (n-1)*levelrowlength, so level 3 begins at
 	/// index 14 with 3,1,99,220,-129,19,0. The third column drops in stages from 99 (levels 1-5)
 	/// down to 20 (levels 81-98). The 98 rows give 686 floats, one row per level up to maxlevel2;
 	/// the blank lines inside are only layout.
@@ -337,10 +337,10 @@ public class mystatic{
 		"兔:沿着波上宫右侧的小路一直往前走，就到达海滩了，这里是我在冲绳看到的最美的海滩，虽然很小"
 	};
 	/// <summary>
-	/// Row width used to step through mylevelarr. Changing it without rewriting the table misaligns
+	/// Row length used to step through mylevelarr. Changing it without rewriting the table misaligns
 	/// every row after the first; with 7, row n spans indices 7n to 7n+6.
 	/// </summary>
-	public static int paramylevelarr=7;
+	public static int levelrowlength=7;
 	//Time Mode Leftover
 	public static float lefttime=5;
 	//Step Mode Leftover=9
@@ -354,8 +354,8 @@ public class mystatic{
 	public static bool gameing=false;
 	// calculate time
 	public static float lasttime=0;
-	//pause time paramference
-	public static float pausetimerpara=0;
+	//when the pause began
+	public static float pausestarttime=0;
 	//total pause time
 	public static float totalpausetime=0;
 	//The last level of Free Mode

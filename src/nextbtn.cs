@@ -124,20 +124,20 @@ public class nextbtn : MonoBehaviour, IPointerClickHandler {
 			mystatic.initx = Random.Range (-225f, 225f);
 			mystatic.inity = Random.Range (-235f, 235f);
 		} else if (mystatic.currentMode == 2) {
-			mystatic.initx = mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 3];
-			mystatic.inity = mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 4];
+			mystatic.initx = mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 3];
+			mystatic.inity = mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 4];
 
 
-			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 5] > 0) {
-				leftimage.sprite =Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 5]);
+			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 5] > 0) {
+				leftimage.sprite =Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 5]);
 			} else {
 
 				leftimage.sprite = Resources.Load<Sprite>("10");
 			}
 
 
-			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 6] > 0) {
-				rightimage.sprite = Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 6]);
+			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 6] > 0) {
+				rightimage.sprite = Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 6]);
 			} else {
 				
 				rightimage.sprite = Resources.Load<Sprite>("10");

@@ -13,7 +13,7 @@ public class ppback : MonoBehaviour, IPointerClickHandler {
 	{
 
 		mystatic.menu = 3;
-		mystatic.totalpausetime += Time.time - mystatic.pausetimerpara;
+		mystatic.totalpausetime += Time.time - mystatic.pausestarttime;
 		Debug.Log ("mystatic.totalpausetime" + mystatic.totalpausetime);
 		mystatic.gameing = true;
 	}

@@ -43,15 +43,15 @@ public class restartbtn : MonoBehaviour,IPointerClickHandler {
 			if (mystatic.levelmode == 1) {
 				mystatic.lasttime = Time.time; //模式1计时用
 			}
-			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 5] > 0) {
-				leftimage.sprite =Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 5]);
+			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 5] > 0) {
+				leftimage.sprite =Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 5]);
 			} else {
 
 				leftimage.sprite = Resources.Load<Sprite>("10");
 			}
 
-			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 6] > 0) {
-				rightimage.sprite = Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.paramylevelarr + 6]);
+			if (mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 6] > 0) {
+				rightimage.sprite = Resources.Load<Sprite> ("m" + mystatic.mylevelarr [(mystatic.levelnum - 1) * mystatic.levelrowlength + 6]);
 			} else {
 
 				rightimage.sprite = Resources.Load<Sprite>("10");

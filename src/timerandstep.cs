@@ -20,14 +20,14 @@ public class timerandstep : MonoBehaviour {
 				{
 
 					currenttime = Time.time ;
-					if( mystatic.mylevelarr[ (mystatic.levelnum - 1)*mystatic.paramylevelarr + 2 ]
+					if( mystatic.mylevelarr[ (mystatic.levelnum - 1)*mystatic.levelrowlength + 2 ]
 						-Mathf.Floor(currenttime-mystatic.lasttime-mystatic.totalpausetime) <= 0   && currenttime != mystatic.lasttime)
 						{
 							mystatic.gameing = false;
 							mystatic.menu = 6;
 							return;
 						}
-					timeme = Mathf.Max(mystatic.mylevelarr[ (mystatic.levelnum-1)*mystatic.paramylevelarr + 2 ]
+					timeme = Mathf.Max(mystatic.mylevelarr[ (mystatic.levelnum-1)*mystatic.levelrowlength + 2 ]
 					                          - Mathf.Floor(currenttime - mystatic.lasttime - mystatic.totalpausetime) , 0); //之所以用 Mathf.Floor(...)，是为了使秒表不跳过某个数
 					txt.text = "剩余"+ timeme +"秒";
 				}

@@ -7,6 +7,6 @@ public class whm : MonoBehaviour,IPointerClickHandler{
 		public void OnPointerClick(PointerEventData eventdata){
 			mystatic.menu=4;
 		    mystatic.gameing = false;
-		    mystatic.pausetimerpara = Time.time;
+		    mystatic.pausestarttime = Time.time;
 		}
 } 
