@@ -38,11 +38,11 @@ public class main : MonoBehaviour {
 		loaderp.enabled=false;
 
 		picarr=new GameObject[24];
-		GameObject newObj = Resources.Load("uipic") as GameObject;  
-		GameObject sphereHead = GameObject.Find("bigpic2");
+		GameObject uipicprefab = Resources.Load("uipic") as GameObject;  
+		GameObject uipicparent = GameObject.Find("bigpic2");
 		for(int i=0;i<18;i++){
 			if(i==0 || i==1 || i==6 || i==7 || i==9 || i==10 || i==11 || i==8 || i==16 || i==15){
-				picarr[i]=Instantiate(newObj);
+				picarr[i]=Instantiate(uipicprefab);
 				picarr[i].transform.localPosition=new Vector3(-155+Mathf.Floor(i/6)%2*1.5f*150,-130+Mathf.Floor(i/6)*150*0.866f,0);
 				if(i%2==0){
 					picarr[i].transform.Rotate(0.0f,0.0f,i*60);
@@ -50,18 +50,18 @@ public class main : MonoBehaviour {
 				else{
 					picarr[i].transform.Rotate(0.0f,180.0f,i*60);
 				}
-				picarr[i].transform.SetParent(sphereHead.transform,false);
+				picarr[i].transform.SetParent(uipicparent.transform,false);
 				picarr[i].name = "uipic"+i;
 			}
 		}
 		mystatic.initx=Random.Range(-225.0f,225.0f);
 		mystatic.inity=Random.Range(-235.0f,235.0f);
 		picarr_sta=new GameObject[24];
-		GameObject newObj2 = Resources.Load("initpic") as GameObject;  
-		GameObject sphereHead2 = GameObject.Find("bigpic1");
+		GameObject initpicprefab = Resources.Load("initpic") as GameObject;  
+		GameObject initpicparent = GameObject.Find("bigpic1");
 		for(int i=0;i<18;i++){
 			if(i==0 || i==1 || i==6 || i==7 || i==9 || i==10 || i==11 || i==8 || i==16 || i==15){
-				picarr_sta[i]=Instantiate(newObj2);
+				picarr_sta[i]=Instantiate(initpicprefab);
 				picarr_sta[i].transform.localPosition=new Vector3(-155+Mathf.Floor(i/6)%2*1.5f*150,-130+Mathf.Floor(i/6)*150*0.866f,0);
 				if(i%2==0){
 					picarr_sta[i].transform.Rotate(0.0f,0.0f,i*60);
@@ -69,22 +69,22 @@ public class main : MonoBehaviour {
 				else{
 					picarr_sta[i].transform.Rotate(0.0f,180.0f,i*60);
 				}
-				picarr_sta[i].transform.SetParent(sphereHead2.transform,false);
+				picarr_sta[i].transform.SetParent(initpicparent.transform,false);
 				picarr_sta[i].name = "initpic"+i;
 			}
 		}
 		startpicarr=new GameObject[6];
-		GameObject newObj3 = Resources.Load("startpic") as GameObject;  
-		GameObject sphereHead3 = GameObject.Find("pixel");
+		GameObject startpicprefab = Resources.Load("startpic") as GameObject;  
+		GameObject startpicparent = GameObject.Find("pixel");
 		for(int i=0;i<6;i++){
-			startpicarr[i]=Instantiate(newObj3);
+			startpicarr[i]=Instantiate(startpicprefab);
 			if(i%2==0){
 				startpicarr[i].transform.Rotate(0.0f,0.0f,i*60);
 			}
 			else{
 				startpicarr[i].transform.Rotate(0.0f,180.0f,i*60);
 			}
-			startpicarr[i].transform.SetParent(sphereHead3.transform,false);
+			startpicarr[i].transform.SetParent(startpicparent.transform,false);
 		}
 	}
 	
