@@ -69,7 +69,7 @@ public class nextbtn : MonoBehaviour, IPointerClickHandler {
 
 
 
-		mystatic.myurl = string.Empty + (1000 * mystatic.currentMode + mystatic.levelnum);
+		mystatic.myurl = "" + (1000 * mystatic.currentMode + mystatic.levelnum);
 
 	
 		loader.sprite = Resources.Load<Sprite> (mystatic.myurl);

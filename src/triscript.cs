@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class triscript : MonoBehaviour {
-	public triscript(){}
 	
 	// Update is called once per frame
 	void Update () {

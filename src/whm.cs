@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
 public class whm : MonoBehaviour,IPointerClickHandler{
-	public whm(){}
 		public void OnPointerClick(PointerEventData eventdata){
 			mystatic.menu=4;
 		    mystatic.gameing = false;
