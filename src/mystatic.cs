@@ -9,22 +9,11 @@
 /// </summary>
 public class mystatic{
 
-	 /// <summary>
-	 /// These four start at zero and keep whatever value a script last assigned until something
-	 /// overwrites them; no code here ever resets them.
-	 /// </summary>
 	 public static float trix=0;
 	 public static float triy=0;
 	 public static float initx=0;
 	 public static float inity=0;
-	 /// <summary>
-	 /// Vector2 is a value type, so reading myvec yields a copy. Changing x or y on that copy
-	 /// leaves the shared field unchanged, so a whole vector has to be assigned back to it.
-	 /// </summary>
 	 public static UnityEngine.Vector2 myvec=new UnityEngine.Vector2(0,-248);
-	/// <summary>
-	/// Starts false and has no single owner; readers see the most recent write from any script.
-	/// </summary>
 	public static bool touching=false;
 	public static string myurl="icon1";
 	public static int menu=1;
@@ -117,9 +106,6 @@ public class mystatic{
 		3:Time Mode
 	*/
 	public static int currentMode=1;
-	/// <summary>
-	/// Separate from levelnum even though both start at 1; assigning one never changes the other.
-	/// </summary>
 	public static int playerLevelNum=1;
 	/// <summary>
 	/// Each level takes seven consecutive floats. The first is the level number (1 to 98), and the
@@ -345,10 +331,6 @@ public class mystatic{
 	public static float lefttime=5;
 	//Step Mode Leftover=9
 	public static int leftstep=9;
-	/// <summary>
-	/// A separate field from currentMode even though both start at 1, so assigning one leaves the
-	/// other unchanged.
-	/// </summary>
 	public static int levelmode=1;
 	//whether it's playing
 	public static bool gameing=false;
